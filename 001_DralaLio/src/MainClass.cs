@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace DralaLio {
 	#region L2-1 Class MainClass - Primera linea
 
-	class MainClass {
+	partial class MainClass {
 	 #region L2-2 Eventos
 	 /// <summary>
 	 /// Event codes stored in l21FrmPrimeraLineaEvent, consumed one at a time by Load; zero is the
@@ -130,34 +130,6 @@ namespace DralaLio {
 
 	 #region L2-7-3 onDefault
 	 public int onDefault() {
-		return 0;
-	 }
-	 #endregion
-
-	 #region L2-7-4 onClickBtnPuestaEnMarcha
-	 public int onClickBtnPuestaEnMarcha() {
-		this.click("puesta en marcha");
-		return 0;
-	 }
-	 #endregion
-
-	 #region L2-7-5 onClickBtnReset
-	 public int onClickBtnReset() {
-		this.click("Reset");
-		return 0;
-	 }
-	 #endregion
-
-	 #region L2-7-6 onClickBtnManual
-	 public int onClickBtnManual() {
-		 this.click("Manual");
-		return 0;
-	 }
-	 #endregion
-
-	 #region L2-7-7 onClickBtnAutomatico
-	 public int onClickBtnAutomatico() {
-		 this.click("Automatico");
 		return 0;
 	 }
 	 #endregion
