@@ -36,5 +36,22 @@ namespace DralaLio.Tests {
 		Assert.Equal(0, mensajes(m.Load));
 		Assert.True(m.l21BtnManualEnabled && m.l21BtnAutomaticoEnabled);
 	 }
+
+	 static int habilitados(FrmPrimeraLinea f) {
+		return f.Controls[0].Controls.Cast<Control>().Count(c => c.Enabled);
+	 }
+
+	 [Fact]
+	 public void LaPantallaAbreConPuestaEnMarchaYReset() {
+		using (var f = new FrmPrimeraLinea()) {
+			f.Show();
+			Assert.True(f.l21BtnPuestaEnMarcha.Enabled && f.l21BtnReset.Enabled);
+			Assert.Equal(2, habilitados(f));
+
+			Assert.Equal(1, mensajes(f.l21BtnPuestaEnMarcha.PerformClick, f));
+			Assert.True(f.l21BtnManual.Enabled && f.l21BtnAutomatico.Enabled);
+			Assert.Equal(4, habilitados(f));
+		}
+	 }
 	}
 }

@@ -118,6 +118,8 @@ namespace DralaLio {
 	 /// Handlers return 0 to report that the event was handled.
 	 /// </summary>
 	 public int onInit() {
+		 this.l21BtnPuestaEnMarchaEnabled = true;
+		 this.l21BtnResetEnabled = true;
 		 return 0;
 	 }
 	 #endregion
