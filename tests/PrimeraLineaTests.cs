@@ -53,5 +53,49 @@ namespace DralaLio.Tests {
 			Assert.Equal(4, habilitados(f));
 		}
 	 }
+
+	 [Fact]
+	 public void MarchaAutomaticaConOrigenDestinoYCantidad() {
+		using (var f = new FrmPrimeraLinea()) {
+			f.Show();
+			mensajes(() => { f.l21BtnPuestaEnMarcha.PerformClick(); f.l21BtnAutomatico.PerformClick(); }, f);
+			Assert.True(f.l21CmbxOrigen.Enabled && f.l21TxtCantidadOrigenDestino.Enabled && f.l21BtnCancelarOrigenDestino.Enabled);
+			Assert.False(f.l21BtnInicio.Enabled);
+			Assert.Equal(9, habilitados(f));
+
+			f.l21CmbxOrigen.SelectedIndex = 1;
+			f.l21CmbxDestino.SelectedIndex = 3;
+			f.l21TxtCantidadOrigenDestino.Text = "500";
+			Assert.Equal(1, mensajes(f.l21BtnSalvarOrigenDestino.PerformClick, f));
+			Assert.Equal(2, f.mainClass.l21CmbxOrigenValue);
+			Assert.Equal(4, f.mainClass.l21CmbxDestinoValue);
+			Assert.Equal(500u, f.mainClass.l21TxtCantidadOrigenDestino);
+			Assert.Equal(17, habilitados(f));
+
+			mensajes(f.l21BtnManual.PerformClick, f);
+			Assert.Equal(4, habilitados(f));
+			mensajes(f.l21BtnReset.PerformClick, f);
+			Assert.Equal(2, habilitados(f));
+		}
+	 }
+
+	 [Fact]
+	 public void CadaComandoMuestraUnMensaje() {
+		using (var f = new FrmPrimeraLinea()) {
+			f.Show();
+			f.l21TxtCantidadOrigenDestino.Text = "abc";
+			mensajes(() => {
+				f.l21BtnPuestaEnMarcha.PerformClick();
+				f.l21BtnAutomatico.PerformClick();
+				f.l21BtnSalvarOrigenDestino.PerformClick();
+			}, f);
+			Assert.Equal(0, f.mainClass.l21CmbxOrigenValue + f.mainClass.l21CmbxDestinoValue + f.mainClass.l21TxtCantidadOrigenDestino);
+
+			foreach (var b in new[] { f.l21BtnCancelarOrigenDestino, f.l21BtnInicio, f.l21BtnParada, f.l21BtnParadaInmediata,
+				f.l21BtnContinuar, f.l21BtnProximoSilo, f.l21BtnTerminar, f.l21BtnActivarBypass, f.l21BtnDesactivarBypass }) {
+				Assert.Equal(1, mensajes(b.PerformClick, f));
+			}
+		}
+	 }
 	}
 }

@@ -107,6 +107,30 @@ namespace DralaLio {
 		   case MainClass.eventClickBtnAutomatico:
 			  r = this.onClickBtnAutomatico();
 			  break;
+		   case MainClass.eventClickBtnSalvarOrigenDestino:
+			  r = this.onClickBtnSalvar();
+			  break;
+		   case MainClass.eventClickBtnCancelarOrigenDestino:
+			  r = this.onClickBtnCancelar();
+			  break;
+		   case MainClass.eventClickBtnInicio:
+			  r = this.onClickBtnIncio();
+			  break;
+		   case MainClass.eventClickBtnParada:
+			  r = this.onClickBtnParada();
+			  break;
+		   case MainClass.eventClickBtnParadaInmediata:
+			  r = this.onClickBtnParadaInmediata();
+			  break;
+		   case MainClass.eventClickBtnContinuar:
+			  r = this.onClickBtnContinuar();
+			  break;
+		   case MainClass.eventClickBtnProximoSilo:
+			  r = this.onClickBtnProxmimoSilo();
+			  break;
+		   case MainClass.eventClickBtnTerminar:
+			  r = this.onClickBtnTerminar();
+			  break;
 		}
 		return r;
 	 }
@@ -139,6 +163,7 @@ namespace DralaLio {
 	 #region L2-7-8
 	 public int onClickBtnSalvar() {
 		this.click("Salvar");
+		this.activarComandosDeLinea();
 		return 0;
 	 }
 	 #endregion
