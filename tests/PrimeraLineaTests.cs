@@ -3,8 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DralaLio.Tests {
 	public class PrimeraLineaTests {
 	 /// <summary>

@@ -43,7 +43,9 @@ namespace DralaLio {
 			l21BtnInicio, l21BtnParada, l21BtnParadaInmediata, l21BtnContinuar,
 			l21BtnProximoSilo, l21BtnTerminar, l21BtnActivarBypass, l21BtnDesactivarBypass });
 		foreach (Control c in panel.Controls) {
-			c.AutoSize = c is Button;
+			if (c is Button) {
+				c.AutoSize = true;
+			}
 		}
 		this.Controls.Add(panel);
 		l21CmbxOrigen.Items.AddRange(new object[] { 1, 2, 3, 4 });
