@@ -13,7 +13,7 @@ namespace DralaLio {
 	 /// Event codes stored in l21FrmPrimeraLineaEvent, consumed one at a time by Load; zero is the
 	 /// idle code.
 	 /// </summary>
-	 private const ushort enventDefault = 0;
+	 private const ushort eventDefault = 0;
 	 private const ushort eventInit = 1;
 	 private const ushort eventClose = 2;
 	 private const ushort eventClickBtnPuestaEnMarcha = 3;
@@ -72,7 +72,7 @@ namespace DralaLio {
 		_processEvent(this.l21FrmPrimeraLineaEvent);
 		// Resetting after dispatch makes a pending event run only once; the next Load sees the
 		// default code, whose handler does nothing.
-		this.l21FrmPrimeraLineaEvent = MainClass.enventDefault;
+		this.l21FrmPrimeraLineaEvent = MainClass.eventDefault;
 	 }
 	 #endregion
 
@@ -86,7 +86,7 @@ namespace DralaLio {
 		// The switch cases are the constant codes, so each code must stay unique; two equal values
 		// would not compile.
 		switch(e) {
-		   case MainClass.enventDefault:
+		   case MainClass.eventDefault:
 			  r = this.onDefault();
 			  break;
 		   case MainClass.eventInit:
@@ -114,7 +114,7 @@ namespace DralaLio {
 			  r = this.onClickBtnCancelar();
 			  break;
 		   case MainClass.eventClickBtnInicio:
-			  r = this.onClickBtnIncio();
+			  r = this.onClickBtnInicio();
 			  break;
 		   case MainClass.eventClickBtnParada:
 			  r = this.onClickBtnParada();
@@ -126,7 +126,7 @@ namespace DralaLio {
 			  r = this.onClickBtnContinuar();
 			  break;
 		   case MainClass.eventClickBtnProximoSilo:
-			  r = this.onClickBtnProxmimoSilo();
+			  r = this.onClickBtnProximoSilo();
 			  break;
 		   case MainClass.eventClickBtnTerminar:
 			  r = this.onClickBtnTerminar();
@@ -175,8 +175,8 @@ namespace DralaLio {
 	 }
 	 #endregion
 
-	 #region L2-7-10 onClickBtnIncio
-	 public int onClickBtnIncio() {
+	 #region L2-7-10 onClickBtnInicio
+	 public int onClickBtnInicio() {
 		this.click("Inicio");
 		return 0;
 	 }
@@ -211,7 +211,7 @@ namespace DralaLio {
 	 #endregion
 
 	 #region L2-7-15 onClickBtnProximoSilo
-	 public int onClickBtnProxmimoSilo() {
+	 public int onClickBtnProximoSilo() {
 		this.click("Proximo Silo");
 		return 0;
 	 }
