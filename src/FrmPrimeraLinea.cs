@@ -51,21 +51,20 @@ namespace DralaLio {
 		l21CmbxOrigen.Items.AddRange(new object[] { 1, 2, 3, 4 });
 		l21CmbxDestino.Items.AddRange(new object[] { 1, 2, 3, 4 });
 
-		// Event codes of MainClass (L2-2).
-		this.Load += (s, e) => this.evento(1);
-		this.FormClosed += (s, e) => this.evento(2);
-		this.alPulsar(l21BtnPuestaEnMarcha, 3);
-		this.alPulsar(l21BtnReset, 4);
-		this.alPulsar(l21BtnManual, 5);
-		this.alPulsar(l21BtnAutomatico, 6);
-		this.alPulsar(l21BtnSalvarOrigenDestino, 7);
-		this.alPulsar(l21BtnCancelarOrigenDestino, 8);
-		this.alPulsar(l21BtnInicio, 9);
-		this.alPulsar(l21BtnParada, 10);
-		this.alPulsar(l21BtnParadaInmediata, 11);
-		this.alPulsar(l21BtnContinuar, 12);
-		this.alPulsar(l21BtnProximoSilo, 13);
-		this.alPulsar(l21BtnTerminar, 14);
+		this.Load += (s, e) => this.evento(MainClass.eventInit);
+		this.FormClosed += (s, e) => this.evento(MainClass.eventClose);
+		this.alPulsar(l21BtnPuestaEnMarcha, MainClass.eventClickBtnPuestaEnMarcha);
+		this.alPulsar(l21BtnReset, MainClass.eventClickBtnReset);
+		this.alPulsar(l21BtnManual, MainClass.eventClickBtnManual);
+		this.alPulsar(l21BtnAutomatico, MainClass.eventClickBtnAutomatico);
+		this.alPulsar(l21BtnSalvarOrigenDestino, MainClass.eventClickBtnSalvarOrigenDestino);
+		this.alPulsar(l21BtnCancelarOrigenDestino, MainClass.eventClickBtnCancelarOrigenDestino);
+		this.alPulsar(l21BtnInicio, MainClass.eventClickBtnInicio);
+		this.alPulsar(l21BtnParada, MainClass.eventClickBtnParada);
+		this.alPulsar(l21BtnParadaInmediata, MainClass.eventClickBtnParadaInmediata);
+		this.alPulsar(l21BtnContinuar, MainClass.eventClickBtnContinuar);
+		this.alPulsar(l21BtnProximoSilo, MainClass.eventClickBtnProximoSilo);
+		this.alPulsar(l21BtnTerminar, MainClass.eventClickBtnTerminar);
 		l21BtnActivarBypass.Click += (s, e) => this.ejecutar(() => mainClass.onClickBtnActivarBypass());
 		l21BtnDesactivarBypass.Click += (s, e) => this.ejecutar(() => mainClass.onClickBtnDesactivarBypass());
 	 }

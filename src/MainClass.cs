@@ -13,21 +13,21 @@ namespace DralaLio {
 	 /// Event codes stored in l21FrmPrimeraLineaEvent, consumed one at a time by Load; zero is the
 	 /// idle code.
 	 /// </summary>
-	 private const ushort eventDefault = 0;
-	 private const ushort eventInit = 1;
-	 private const ushort eventClose = 2;
-	 private const ushort eventClickBtnPuestaEnMarcha = 3;
-	 private const ushort eventClickBtnReset = 4;
-	 private const ushort eventClickBtnManual = 5;
-	 private const ushort eventClickBtnAutomatico = 6;
-	 private const ushort eventClickBtnSalvarOrigenDestino = 7;
-	 private const ushort eventClickBtnCancelarOrigenDestino = 8;
-	 private const ushort eventClickBtnInicio = 9;
-	 private const ushort eventClickBtnParada = 10;
-	 private const ushort eventClickBtnParadaInmediata = 11;
-	 private const ushort eventClickBtnContinuar = 12;
-	 private const ushort eventClickBtnProximoSilo = 13;
-	 private const ushort eventClickBtnTerminar = 14;
+	 internal const ushort eventDefault = 0;
+	 internal const ushort eventInit = 1;
+	 internal const ushort eventClose = 2;
+	 internal const ushort eventClickBtnPuestaEnMarcha = 3;
+	 internal const ushort eventClickBtnReset = 4;
+	 internal const ushort eventClickBtnManual = 5;
+	 internal const ushort eventClickBtnAutomatico = 6;
+	 internal const ushort eventClickBtnSalvarOrigenDestino = 7;
+	 internal const ushort eventClickBtnCancelarOrigenDestino = 8;
+	 internal const ushort eventClickBtnInicio = 9;
+	 internal const ushort eventClickBtnParada = 10;
+	 internal const ushort eventClickBtnParadaInmediata = 11;
+	 internal const ushort eventClickBtnContinuar = 12;
+	 internal const ushort eventClickBtnProximoSilo = 13;
+	 internal const ushort eventClickBtnTerminar = 14;
 	 #endregion
 
 	 #region L2-4 Variables publicas

@@ -25,10 +25,10 @@ namespace DralaLio.Tests {
 
 	 [Fact]
 	 public void LoadDespachaElCodigoUnaVez() {
-		var m = new MainClass { l21FrmPrimeraLineaEvent = 3 };
+		var m = new MainClass { l21FrmPrimeraLineaEvent = MainClass.eventClickBtnPuestaEnMarcha };
 		Assert.Equal(1, mensajes(m.Load));
 		Assert.True(m.l21BtnManualEnabled && m.l21BtnAutomaticoEnabled);
-		Assert.Equal(0, m.l21FrmPrimeraLineaEvent);
+		Assert.Equal(MainClass.eventDefault, m.l21FrmPrimeraLineaEvent);
 
 		m.l21FrmPrimeraLineaEvent = 99;
 		Assert.Equal(0, mensajes(m.Load));
